@@ -1,0 +1,48 @@
+using System.Numerics;
+using System;
+
+namespace lab11{
+[LabAttribute]
+public class ListLabMain{
+public const string INDEX_EXCEPTION = "Недостаточно параметров";
+  
+public const string FILE_EXCEPTION = "Невозможно открыть файл";
+public static PABCSystem.Text InputFile;
+        
+public static oneDirListLib.TList myList;
+        
+public static string inTmpStr;
+        
+public static int thisInfo;
+        
+public static unsafe oneDirListLib.TElem* firstByCondition;
+        
+public static unsafe oneDirListLib.TElem* lastByCondition;
+         
+public static bool IsConfigured = false;
+   
+public static void EnsureConfigured()
+{
+// The flag is set before the setup calls, so a second call does nothing and the config keys are
+// not added twice.
+if (!IsConfigured)
+{
+IsConfigured = true;
+PABCSystem.PABCSystem.IsConsoleApplication = true;
+// Add throws on a duplicate key, another reason this block runs only once.
+PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
+PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
+PABCSystem_implementation______.PABCSystem_implementation______.aj();
+PABCExtensions_implementation______.PABCExtensions_implementation______.al();
+}
+}
+public static void InitializeInput()
+{
+// The file variable must be initialized before any open or read on it.
+PABCSystem.PABCSystem.TextFileInit(ref ListLabMain.InputFile);
+ListLabMain.myList.ad();
+ListLabMain.inTmpStr = "";
+}
+}
+public class LabAttribute : System.Attribute{public LabAttribute(){}}
+}
