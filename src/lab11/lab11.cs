@@ -32,8 +32,8 @@ PABCSystem.PABCSystem.IsConsoleApplication = true;
 // Add throws on a duplicate key, another reason this block runs only once.
 PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
 PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-PABCSystem_implementation______.PABCSystem_implementation______.aj();
-PABCExtensions_implementation______.PABCExtensions_implementation______.al();
+PABCSystem_implementation______.PABCSystem_implementation______.ad();
+PABCExtensions_implementation______.PABCExtensions_implementation______.af();
 }
 }
 public static void InitializeInput()
@@ -42,6 +42,34 @@ public static void InitializeInput()
 PABCSystem.PABCSystem.TextFileInit(ref ListLabMain.InputFile);
 ListLabMain.myList.ad();
 ListLabMain.inTmpStr = "";
+}
+public static void Main()
+{
+EnsureConfigured();
+InitializeInput();
+if (PABCSystem.PABCSystem.ParamCount() < 1)
+PABCSystem.PABCSystem.Writeln(INDEX_EXCEPTION);
+else if (!PABCSystem.PABCSystem.FileExists(PABCSystem.PABCSystem.ParamStr(1)))
+PABCSystem.PABCSystem.Writeln(FILE_EXCEPTION);
+else
+{
+PABCSystem.PABCSystem.AssignFile(InputFile, PABCSystem.PABCSystem.ParamStr(1));
+PABCSystem.PABCSystem.Reset(InputFile);
+oneDirListLib.oneDirListLib.init(ref myList);
+oneDirListLib.oneDirListLib.readList(InputFile, ref myList);
+printList();
+PABCSystem.PABCSystem.Reset(InputFile);
+oneDirListLib.oneDirListLib.init(ref myList);
+oneDirListLib.oneDirListLib.readListByCondition(InputFile, ref myList);
+printList();
+PABCSystem.PABCSystem.CloseFile(InputFile);
+}
+}
+public static unsafe void printList()
+{
+for (oneDirListLib.TElem* p = myList.first; p != null; p = p->next)
+PABCSystem.PABCSystem.Write(p->info, ' ');
+PABCSystem.PABCSystem.Writeln();
 }
 }
 public class LabAttribute : System.Attribute{public LabAttribute(){}}
