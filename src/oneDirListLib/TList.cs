@@ -9,10 +9,9 @@ public unsafe TElem* last;
 /// <summary>
 /// The record's initialiser: the list starts empty.
 /// </summary>
-public unsafe void ad()
+public void ad()
 {
-first = null;
-last = null;
+oneDirListLib.init(ref this);
 }
 }
 public partial class oneDirListLib{
