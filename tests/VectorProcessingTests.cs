@@ -20,6 +20,16 @@ namespace Tests
         }
 
         [Fact]
+        public void SkipsOutOfRangeCountsAndReadsEmptyArrays()
+        {
+            string input = Programs.TempFile("21\n" + string.Join(" ", Enumerable.Range(1, 21)) + "\n0\n\n-2\n\n");
+            string output = Path.GetTempFileName();
+
+            Assert.Equal(new[] { "NZID", "NZID" }, Programs.Run("VectorProcessing", input, output));
+            Assert.Equal(3, File.ReadAllLines(output).Count(line => line == "Arithmetic mean: NaN"));
+        }
+
+        [Fact]
         public void ReportsMissingArgumentsAndInputFile()
         {
             Assert.Equal(new[] { "Недостаточно параметров!" }, Programs.Run("VectorProcessing", "in.txt"));

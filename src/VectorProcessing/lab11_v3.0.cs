@@ -27,19 +27,21 @@ namespace VectorProcessing
 			// line break that the final Readln consumes.
 			PABCSystem.PABCSystem.Read(f, ref n);
 			PABCSystem.PABCSystem.Readln(f);
-			// Counts above nmax are only reported on the console. Their values are not read, so n
-			// keeps the oversized count and the next ReadArray call starts mid-line.
-			if (n > nmax)
+			// Counts below 0 or above nmax are reported on the console. Their line of values is
+			// skipped and the array is left empty, so the next ReadArray call starts at its count.
+			if ((n < 0) || (n > nmax))
 			{
 				PABCSystem.PABCSystem.Writeln("NZID");
+				PABCSystem.PABCSystem.Readln(f);
+				n = 0;
 			}
 			else
 			{
-				// Reads the first n-1 values and then the n-th separately. When n is 0 this still
-				// indexes n-1 = -1, so an empty array is not handled here.
+				// Reads the first n-1 values and then the n-th separately; an empty array reads none.
 				for (int i = 1; i <= n - 1; i = i + 1)
 				  PABCSystem.PABCSystem.Read(f, ref x.NullBasedArray[i - 1]);
-				PABCSystem.PABCSystem.Read(f, ref x.NullBasedArray[n - 1]);
+				if (n > 0)
+					PABCSystem.PABCSystem.Read(f, ref x.NullBasedArray[n - 1]);
 				PABCSystem.PABCSystem.Readln(f);
 			}
 		}
