@@ -7,7 +7,7 @@ namespace Tests
         [Fact]
         public void ReadsNumbersAcrossLineBreaksSkipsLinesAndSeesEofBeforeTrailingBreaks()
         {
-            PABCSystem_implementation______.PABCSystem_implementation______.ad();
+            PABCSystem_implementation______.PABCSystem_implementation______.Initialize();
             PABCSystem.Text f = null;
             PABCSystem.PABCSystem.TextFileInit(ref f);
             PABCSystem.PABCSystem.AssignFile(f, Programs.TempFile("1\n \t2.5 3 rest\n4\n\n"));

@@ -127,7 +127,7 @@ namespace PABCSystem_implementation______{
     /// The runtime's initialiser: numbers are read and written with a decimal point whatever
     /// the machine's locale.
     /// </summary>
-    public static void ad()
+    public static void Initialize()
     {
       Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
     }
@@ -137,7 +137,7 @@ namespace PABCSystem_implementation______{
 namespace PABCExtensions_implementation______{
   public class PABCExtensions_implementation______
   {
-    public static void af()
+    public static void Initialize()
     {
       // The extensions need no set-up.
     }

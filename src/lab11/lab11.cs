@@ -32,15 +32,15 @@ PABCSystem.PABCSystem.IsConsoleApplication = true;
 // Add throws on a duplicate key, another reason this block runs only once.
 PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
 PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-PABCSystem_implementation______.PABCSystem_implementation______.ad();
-PABCExtensions_implementation______.PABCExtensions_implementation______.af();
+PABCSystem_implementation______.PABCSystem_implementation______.Initialize();
+PABCExtensions_implementation______.PABCExtensions_implementation______.Initialize();
 }
 }
 public static void InitializeInput()
 {
 // The file variable must be initialized before any open or read on it.
 PABCSystem.PABCSystem.TextFileInit(ref ListLabMain.InputFile);
-ListLabMain.myList.ad();
+ListLabMain.myList.Initialize();
 ListLabMain.inTmpStr = "";
 }
 public static void Main()

@@ -9,7 +9,7 @@ public unsafe TElem* last;
 /// <summary>
 /// The record's initialiser: the list starts empty.
 /// </summary>
-public void ad()
+public void Initialize()
 {
 oneDirListLib.init(ref this);
 }
