@@ -55,14 +55,12 @@ namespace VectorProcessing
 		
 		public static double srarifm(ref OneBasedArray x, int n)
 		{
-			double result;
-			double u = default(double);
+			double u = 0;
 			for (int i = 1; i <= n; i = i + 1)
 				u = u + x[i];
 			// With n = 0 this is 0.0 / 0, which gives NaN rather than throwing. Example: values 2,
 			// 4, 9 give 15 / 3 = 5.
-			result = u / n;
-			return result;
+			return u / n;
 		}
 		
 		public static void createvector(ref OneBasedArray x, ref OneBasedArray y, ref double s, ref int n, ref int m)

@@ -16,7 +16,7 @@ list.last = null;
 /// </summary>
 public static void readList(PABCSystem.Text f, ref TList list)
 {
-int a = default(int);
+int a = 0;
 while (true)
 {
 if (PABCSystem.PABCSystem.Eof(f))
@@ -30,7 +30,7 @@ addToEnd(ref list, a);
       
 public static void readListByCondition(PABCSystem.Text f, ref TList list)
 {
-int a = default(int);
+int a = 0;
 while (true)
 {
 if (PABCSystem.PABCSystem.Eof(f))
@@ -49,14 +49,13 @@ public static unsafe void Allocate(ref void* ptr, int size) {
    ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(size).ToPointer();
    // AllocHGlobal leaves the block uninitialized, so a zeroed buffer of the same size is copied
    // over it to give all-zero bytes.
-   byte[] nothing = new byte[size];
-   System.Runtime.InteropServices.Marshal.Copy(nothing, 0, new IntPtr(ptr), size);
+   System.Runtime.InteropServices.Marshal.Copy(new byte[size], 0, new IntPtr(ptr), size);
 }
 public static unsafe void dispose(ref void* ptr, int size) {
    // The pointer is set to null right after freeing so the caller's variable never keeps the old
    // address.
    System.Runtime.InteropServices.Marshal.FreeHGlobal(new IntPtr(ptr));
-   ptr = (void*)0;
+   ptr = null;
 }
 }
 public class ListLibAttribute : System.Attribute{public ListLibAttribute(){}}

@@ -89,8 +89,7 @@ namespace twoDirListLib
         public static unsafe void @new(ref void* ptr, int size)
         {
             ptr = (void*)Marshal.AllocHGlobal(size);
-            byte[] temp = new byte[size];
-            Marshal.Copy(temp, 0, (IntPtr)ptr, size);
+            Marshal.Copy(new byte[size], 0, (IntPtr)ptr, size);
         }
         public static unsafe void dispose(ref void* ptr, int size)
         {
